@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+
+namespace Voice {
+	// 文字入力受け口　確定文字列を G.bp へ挿入する
+	public class ImeTx : TextBox {
+		public static IntPtr hIMC = IntPtr.Zero;
+
+		public enum FontWeight : int { FW_DONTCARE = 0, FW_BOLD = 700 }
+		public enum FontCharSet : byte { DEFAULT_CHARSET = 1 }
+		public enum FontPrecision : byte { OUT_DEFAULT_PRECIS = 0 }
+		public enum FontClipPrecision : byte { CLIP_DEFAULT_PRECIS = 0 }
+		public enum FontQuality : byte { DEFAULT_QUALITY = 0 }
+		public enum FontPitchAndFamily : byte { FIXED_PITCH = 1 }
+
+		// 変換中文字列の取消し
+		public static void ImeCancel() {
+			G.imebf.Length = 0;
+			G.imeExec = false;
+		}
+
+		// 変換中の文字列
+		public string getPhrase( IntPtr h ) {
+			return Text;
+		}
+
+		protected override void OnTextChanged( EventArgs e ) {
+			base.OnTextChanged( e );
+			string s = Text;
+			if( s.Length < 1 ) {
+				return;
+			}
+			Text = "";
+			if( Und.tbfOp( G.bp, 0, s ) ) {
+				G.bp += s.Length;
+				G.mf.ExInvalid( true );
+				Mfm.onDraw( 2 );
+			}
+		}
+
+		// 主画面が前面の間は入力を受ける
+		protected override void OnLostFocus( EventArgs e ) {
+			base.OnLostFocus( e );
+			Form f = FindForm();
+			if( f != null && Form.ActiveForm == f ) {
+				BeginInvoke( (Action)( () => Focus() ) );
+			}
+		}
+
+		protected override void OnHandleCreated( EventArgs e ) {
+			base.OnHandleCreated( e );
+			BeginInvoke( (Action)( () => Focus() ) );
+		}
+	}
+}
