@@ -53,7 +53,7 @@ namespace Voice {
 		public static PaperSize psz;
 		public static bool plnd;
 		public static Margins pmrg;
-		public static StringFormat sf = new StringFormat( StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical );
+		public static StringFormat sf = new StringFormat( StringFormatFlags.DirectionVertical );
 		public static StringFormat sfh = new StringFormat();
 		public static SolidBrush drBr, drBrt;
 		public static int rsF, rsC, rsS;

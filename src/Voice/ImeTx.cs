@@ -24,6 +24,16 @@ namespace Voice {
 			return Text;
 		}
 
+		public ImeTx() {
+			ShortcutsEnabled = false;	// 切取り・貼付け等は主画面が行う
+		}
+
+		protected override void OnKeyPress( KeyPressEventArgs e ) {
+			e.Handled = skip || char.IsControl( e.KeyChar );
+			skip = false;
+			base.OnKeyPress( e );
+		}
+
 		protected override void OnTextChanged( EventArgs e ) {
 			base.OnTextChanged( e );
 			string s = Text;
@@ -50,6 +60,14 @@ namespace Voice {
 		protected override void OnHandleCreated( EventArgs e ) {
 			base.OnHandleCreated( e );
 			BeginInvoke( (Action)( () => Focus() ) );
+		}
+
+		// Ctrl+文字 の後に来る文字は入れない
+		private bool skip = false;
+		protected override bool ProcessCmdKey( ref Message msg, Keys keyData ) {
+			Keys k = keyData & Keys.KeyCode;
+			skip = ( keyData & ( Keys.Control | Keys.Alt ) ) != 0 && k >= Keys.A && k <= Keys.Z;
+			return base.ProcessCmdKey( ref msg, keyData );
 		}
 	}
 }

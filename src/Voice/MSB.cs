@@ -45,13 +45,19 @@ namespace Voice {
 			Controls.Add( tl );
 		}
 
+		// 閉じた後は元の画面へ入力を戻す
+		private DialogResult showOwned() {
+			Form o = ActiveForm ?? G.mf;
+			return o != null && o.Visible ? ShowDialog( o ) : ShowDialog();
+		}
+
 		// ms ミリ秒後に閉じる
 		public static DialogResult Show( string text, string caption, int ms ) {
 			using( var mb = new MSB( text, caption, MessageBoxButtons.OK ) ) {
 				var t = new Timer() { Interval = ms };
-				t.Tick += ( s, e ) => { t.Stop(); mb.Close(); };
+				t.Tick += ( s, e ) => { t.Stop(); mb.DialogResult = DialogResult.OK; };
 				t.Start();
-				DialogResult r = mb.ShowDialog();
+				DialogResult r = mb.showOwned();
 				t.Dispose();
 				return r;
 			}
@@ -59,7 +65,7 @@ namespace Voice {
 
 		public static DialogResult Show( string text, string caption, MessageBoxButtons btn, MessageBoxIcon icon ) {
 			using( var mb = new MSB( text, caption, btn ) ) {
-				return mb.ShowDialog();
+				return mb.showOwned();
 			}
 		}
 

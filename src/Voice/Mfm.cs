@@ -571,7 +571,7 @@ namespace Voice {
 				G.drBrt = new SolidBrush( G.tcol );
 				iBx = new SolidBrush( G.col );
 				g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-				G.sf.FormatFlags = StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical;
+				G.sf.FormatFlags = StringFormatFlags.DirectionVertical;	// 一文字・一列ずつなので右→左は不要 (libgdiplus は右→左縦書きを描かない)
 
 				if( getTxtSz == false ) {
 					frc = getTxtChrSize( 100, 500 );
