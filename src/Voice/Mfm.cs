@@ -3164,6 +3164,7 @@ namespace Voice {
 			this.redo2.Name = "redo2";
 			this.redo2.Size = new System.Drawing.Size(255, 32);
 			this.redo2.Text = "やり直し Ctrl+Y";
+			this.redo2.Click += new System.EventHandler(this.redo_Click);
 			// 
 			// toolStripSeparator2
 			// 
