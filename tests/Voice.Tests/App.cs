@@ -56,6 +56,13 @@ namespace Voice.Tests {
 			}
 		}
 
+		// Mono のファイル選択画面でファイル名を入れて「開く」「保存」を押す
+		public static DialogResult? FileDialog( Form f, string path ) {
+			f.Controls.OfType<ComboBox>().ElementAt( 1 ).Text = path;
+			f.Controls.OfType<Button>().First( b => b.Text == "Open" || b.Text == "Save" ).PerformClick();
+			return null;
+		}
+
 		public bool Saw( string part ) {
 			return Seen.Any( s => s.Contains( part ) );
 		}
