@@ -48,13 +48,15 @@ namespace Voice {
 			}
 		}
 
-		// 主画面が前面の間は入力を受ける
+		// 主画面の中では入力を受け続ける
 		protected override void OnLostFocus( EventArgs e ) {
 			base.OnLostFocus( e );
 			Form f = FindForm();
-			if( f != null && Form.ActiveForm == f ) {
-				BeginInvoke( (Action)( () => Focus() ) );
-			}
+			BeginInvoke( (Action)( () => {
+				if( f.ContainsFocus && !Focused ) {
+					Focus();
+				}
+			} ) );
 		}
 
 		protected override void OnHandleCreated( EventArgs e ) {
