@@ -805,7 +805,7 @@ namespace Voice {
 										x = sx * rdy + xs;
 										y = sy * rn + oy;
 									}
-									g.DrawString( cc.ToString(), muk, G.drBr, x, y, G.ved ? G.sf : G.sfh );
+									g.DrawString( cc.ToString(), muk, G.drBr, G.ved ? x - chw : x, y, G.sfh );	// 一文字は横書き書式で (libgdiplus は点指定の縦書きを描かない)
 								}
 							}
 						}
