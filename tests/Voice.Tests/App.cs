@@ -72,16 +72,21 @@ namespace Voice.Tests {
 			ToolStripItemCollection items = Mf.MainMenuStrip.Items;
 			ToolStripItem it = null;
 			foreach( string p in path ) {
-				it = items.Cast<ToolStripItem>().First( x => x.Text.StartsWith( p ) );
+				it = Find( items, p );
 				items = ( it as ToolStripMenuItem ).DropDownItems;
 			}
 			it.PerformClick();
 			Pump();
 		}
 
+		static ToolStripItem Find( ToolStripItemCollection items, string text ) {
+			var all = items.Cast<ToolStripItem>();
+			return all.FirstOrDefault( x => x.Text == text ) ?? all.First( x => x.Text.StartsWith( text ) );
+		}
+
 		// 右クリックメニュー
 		public void Context( string text ) {
-			Mf.RCM.Items.Cast<ToolStripItem>().First( x => x.Text.StartsWith( text ) ).PerformClick();
+			Find( Mf.RCM.Items, text ).PerformClick();
 			Pump();
 		}
 
