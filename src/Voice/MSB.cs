@@ -1,20 +1,9 @@
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Voice {
 	// メッセージボックス　時間指定で自動的に閉じる
-	public class MSB : Form {
-		private MSB( string text, string caption, MessageBoxButtons btn ) {
-			Text = caption;
-			Font = new Font( "Meiryo UI", 11F );
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			StartPosition = FormStartPosition.CenterParent;
-			MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-			AutoSize = true;
-			AutoSizeMode = AutoSizeMode.GrowAndShrink;
-			var lb = new Label() { Text = text, AutoSize = true, Margin = new Padding( 20 ), MaximumSize = new Size( 600, 0 ) };
-			var fp = new FlowLayoutPanel() { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
+	public class MSB : Dlg {
+		private MSB( string text, string caption, MessageBoxButtons btn ) : base( caption, text ) {
 			DialogResult[] rs;
 			string[] ns;
 			switch( btn ) {
@@ -31,18 +20,15 @@ namespace Voice {
 				ns = new[] { "OK" };
 				break;
 			}
+			btns.Controls.Clear();
 			for( int i = 0; i < rs.Length; i++ ) {
 				var b = new Button() { Text = ns[i], DialogResult = rs[i], AutoSize = true };
-				fp.Controls.Add( b );
+				btns.Controls.Add( b );
 				if( i == rs.Length - 1 ) {
 					AcceptButton = b;
 				}
 			}
-			CancelButton = (Button)fp.Controls[0];
-			var tl = new TableLayoutPanel() { AutoSize = true, ColumnCount = 1, Dock = DockStyle.Fill };
-			tl.Controls.Add( lb );
-			tl.Controls.Add( fp );
-			Controls.Add( tl );
+			CancelButton = (Button)btns.Controls[0];
 		}
 
 		// 閉じた後は元の画面へ入力を戻す
