@@ -26,6 +26,7 @@ namespace Voice {
 				btns.Controls.Add( b );
 				if( i == rs.Length - 1 ) {
 					AcceptButton = b;
+					ActiveControl = b;	// 「はい」「OK」が既定
 				}
 			}
 			CancelButton = (Button)btns.Controls[0];
