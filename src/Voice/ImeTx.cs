@@ -42,9 +42,7 @@ namespace Voice {
 			}
 			Text = "";
 			if( Und.tbfOp( G.bp, 0, s ) ) {
-				G.bp += s.Length;
-				G.mf.ExInvalid( true );
-				Mfm.onDraw( 2 );
+				Und.show( G.bp + s.Length );
 			}
 		}
 

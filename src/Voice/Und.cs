@@ -59,7 +59,8 @@ namespace Voice {
 			show( op.pos + op.ins.Length );
 		}
 
-		private static void show( int bp ) {
+		// カーソルを bp へ置いて再表示
+		public static void show( int bp ) {
 			G.bp = bp;
 			G.mf.ExInvalid( true );
 			Mfm.onDraw( 2 );

@@ -31,10 +31,8 @@ namespace Voice {
 			foreach( SpeechRecognitionResult r in res.Results ) {
 				string s = r.Alternatives[0].Transcript;
 				if( s.Length > 0 && Und.tbfOp( G.bp, 0, s ) ) {
-					G.bp += s.Length;
 					VcEnv.vocCnt++;
-					G.mf.ExInvalid( true );
-					Mfm.onDraw( 2 );
+					Und.show( G.bp + s.Length );
 					return true;
 				}
 			}
