@@ -1751,6 +1751,9 @@ namespace Voice {
 				MSB.Show( "先に、マークしてください。", "確認", 2000 );
 				return;
 			}
+			if( G.mps > G.mpe ) {
+				Swap( ref G.mps, ref G.mpe );
+			}
 			string s = G.tbf.ToString( G.mps, G.mpe - G.mps + 1 );
 			Clipboard.SetText( s );
 			Und.tbfOp( G.mps, G.mpe - G.mps + 1, null );
@@ -1764,6 +1767,9 @@ namespace Voice {
 			if( G.mpf == false ) {
 				MSB.Show( "先に、マークしてください。", "確認", 2000 );
 				return;
+			}
+			if( G.mps > G.mpe ) {
+				Swap( ref G.mps, ref G.mpe );
 			}
 			string s = G.tbf.ToString( G.mps, G.mpe - G.mps + 1 );
 			Clipboard.SetText( s );
@@ -2113,8 +2119,9 @@ namespace Voice {
 				}
 				switch( key ) {
 				case Keys.Enter:
-					Und.tbfOp( G.bp, 0, "\r\n" );
-					G.bp += 2;
+					if( Und.tbfOp( G.bp, 0, "\r\n" ) ) {
+						G.bp += 2;
+					}
 					onDraw( 2 );
 					( (Mfm)G.mf ).ExInvalid( true );
 					return true;
@@ -2128,6 +2135,9 @@ namespace Voice {
 							}
 							Und.tbfOp( G.bp, len, null );
 						} else {
+							if( G.mps > G.mpe ) {
+								Swap( ref G.mps, ref G.mpe );
+							}
 							Und.tbfOp( G.mps, G.mpe - G.mps + 1, null );
 							G.mpf = false;
 						}
@@ -2204,8 +2214,8 @@ namespace Voice {
 							}
 						}
 						G.bp = p;
-						sel = true;
 					}
+					sel = true;
 					break;
 				case Keys.Right:
 				case Keys.Right | Keys.Shift:
@@ -2235,8 +2245,8 @@ namespace Voice {
 							}
 						}
 						G.bp = p;
-						sel = true;
 					}
+					sel = true;
 					break;
 				case Keys.Z | Keys.Control:
 					Und.Undo();

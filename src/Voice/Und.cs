@@ -17,13 +17,17 @@ namespace Voice {
 			undChg = 0;
 		}
 
-		// pos から len 文字削除して s を挿入　G.bp は呼出し側で移動
+		// pos から len 文字削除して s を挿入　挿入位置の G.bp を進めるのは呼出し側
+		// pos より後ろの G.bp は、削除範囲内なら pos へ、その先なら増減分ずらして文書内に留める
 		public static bool tbfOp( int pos, int len, string s ) {
 			if( Auto.timeUp() ) {	// 試用：１日時間制限
 				return false;
 			}
 			var op = new Op() { pos = pos, del = G.tbf.ToString( pos, len ), ins = s ?? "" };
 			apply( op.pos, op.del.Length, op.ins );
+			if( G.bp > pos ) {
+				G.bp = G.bp < pos + len ? pos : G.bp + op.ins.Length - len;
+			}
 			undo.Push( op );
 			redo.Clear();
 			int n = op.del.Length + op.ins.Length;
@@ -40,7 +44,7 @@ namespace Voice {
 		}
 
 		public static void Undo() {
-			if( undo.Count < 1 ) {
+			if( undo.Count < 1 || Auto.timeUp() ) {
 				return;
 			}
 			Op op = undo.Pop();
@@ -50,7 +54,7 @@ namespace Voice {
 		}
 
 		public static void Redo() {
-			if( redo.Count < 1 ) {
+			if( redo.Count < 1 || Auto.timeUp() ) {
 				return;
 			}
 			Op op = redo.Pop();

@@ -57,6 +57,63 @@ namespace Voice.Tests {
 		}
 
 		[Fact]
+		public void BackwardMarksAreCopiedCutAndDeletedInOrder() {
+			using( var a = new App() ) {
+				System.Action mark = () => {	// 雨から春へ
+					G.bp = 3;
+					a.Key( Keys.Up | Keys.Shift );
+					a.Key( Keys.Up | Keys.Shift );
+				};
+				mark();
+				a.Key( Keys.C | Keys.Control );
+				Assert.Equal( "春の雨", Clipboard.GetText() );
+				mark();
+				a.Menu( "編 集", "切取り" );
+				Assert.Equal( "　\r\n", G.tbf.ToString( 0, 3 ) );
+				Und.Undo();
+				mark();
+				a.Key( Keys.Delete );
+				Assert.Equal( "　\r\n", G.tbf.ToString( 0, 3 ) );
+			}
+		}
+
+		[Fact]
+		public void CutAndReplaceAllLeaveTheCursorInTheText() {
+			using( var a = new App() ) {
+				G.bp = 1;
+				a.Key( Keys.Down | Keys.Shift );
+				a.Key( Keys.Down | Keys.Shift );
+				a.Key( Keys.X | Keys.Control );
+				Mfm.imetb.Text = "x";	// 切り取った所へ入る
+				Assert.Equal( "　x\r\n", G.tbf.ToString( 0, 4 ) );
+				G.tbf.Clear().Append( "abababab\x1a" );
+				a.Mf.ExInvalid( true );
+				G.bp = 8;
+				var j = new Jmp();
+				j.fnd.Text = "ab";
+				j.rpl.Text = "c";
+				j.replaceAll();
+				j.Close();
+				Mfm.imetb.Text = "x";
+				Assert.Equal( "ccccx\x1a", G.tbf.ToString() );
+			}
+		}
+
+		[Fact]
+		public void ShiftLeftMarksAcrossColumnsInVerticalPresets() {
+			using( var a = new App() ) {
+				G.tbf.Clear().Append( "あいう\r\nかきく\x1a" );
+				a.Mf.ExInvalid( true );
+				G.bp = 1;
+				Mfm.onDraw( 2 );
+				a.Key( Keys.Left | Keys.Shift );	// 縦書き: 左は次の列
+				Assert.True( G.mpf );
+				a.Key( Keys.C | Keys.Control );
+				Assert.Equal( "いう\r\nかき", Clipboard.GetText() );
+			}
+		}
+
+		[Fact]
 		public void ClickPlacesTheCursorAndDragMarks() {
 			using( var a = new App() ) {
 				a.Mf.Refresh();
@@ -165,10 +222,19 @@ namespace Voice.Tests {
 		public void TrialRefusesEditsAfter120MinutesADay() {
 			using( var a = new App() ) {
 				string s = G.tbf.ToString();
-				G.dSec = 120 * 60;
+				G.bp = 0;
 				Mfm.imetb.Text = "x";
-				Assert.Equal( s, G.tbf.ToString() );
-				Assert.True( a.Saw( "Limit:使用時間制限" ) );
+				Mfm.imetb.Text = "y";
+				a.Key( Keys.Z | Keys.Control );
+				G.dSec = 120 * 60;
+				Mfm.imetb.Text = "z";
+				G.bp = G.tsz - 1;
+				a.Key( Keys.Enter );	// 断られた改行でカーソルは動かない
+				Assert.Equal( G.tsz - 1, G.bp );
+				a.Menu( "編 集", "元に戻す" );
+				a.Key( Keys.Y | Keys.Control );
+				Assert.Equal( "x" + s, G.tbf.ToString() );
+				Assert.Equal( 4, a.Seen.Count( x => x.StartsWith( "Limit:使用時間制限" ) ) );
 				G.dSec = 0;
 			}
 		}
