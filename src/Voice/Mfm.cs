@@ -1529,19 +1529,21 @@ namespace Voice {
 				int b = (int)Math.Sqrt( x * x + y * y );
 				G.fsz = G.fsz * b / a;
 				G.font = new Font( G.font.Name, G.fsz );
+				getTxtSz = false;
+				genTxFont();
 			}
 			string s = "";
 			int mt = 1500;
 			if( G.lineF ) {
 				int gl = G.line;
-				G.line = G.line * x / xb;
+				G.line = G.ved ? G.line * x / xb : G.line * y / yb;	// 横書きの行は高さに従う
 				if( G.line != gl ) {
 					s = "列値変更：" + gl.ToString() + " → " + G.line.ToString();
 				}
 			}
 			if( G.clmF ) {
 				int gc = G.clm;
-				G.clm = G.clm * y / yb;
+				G.clm = G.ved ? G.clm * y / yb : G.clm * x / xb;
 				if( G.clm != gc ) {
 					s = s + "\n桁値変更：" + gc.ToString() + " → " + G.clm.ToString();
 					mt *= 2;
@@ -1575,15 +1577,14 @@ namespace Voice {
 				}
 
 			}
-			if( ( G.ved && e.ScrollOrientation == ScrollOrientation.HorizontalScroll ) ||
-				( !G.ved && e.ScrollOrientation == ScrollOrientation.VerticalScroll ) ) {
+			if( sender == ( G.ved ? (object)hSB : vSB ) ) {	// Mono は向き・OldValue を渡さないので送り元で決める
 				Point np = new Point( 10, 10 );
 				if( G.ved ) {
 					SendMessage( hSB.Handle, 0x04DD, 0, ref np );
 				} else {
 					SendMessage( vSB.Handle, 0x04DD, 0, ref np );
 				}
-				if( Math.Abs( e.NewValue - e.OldValue ) < 30 ) {
+				if( Math.Abs( e.NewValue - ( (ScrollBar)sender ).Value ) < 30 ) {	// Scroll 中の Value は旧値
 					if( look != null ) {
 						look.Visible = false;
 					}

@@ -185,15 +185,46 @@ namespace Voice.Tests {
 		}
 
 		[Fact]
+		public void ScrollBarClicksScrollFarIntoTheTextInBothWritings() {
+			using( var a = new App() ) {
+				G.tbf.Clear().Append( string.Concat( Enumerable.Repeat( "あ\r\n", 120 ) ) + "\x1a" );
+				foreach( ScrollBar sb in new ScrollBar[] { a.Mf.hSB, a.Mf.vSB } ) {
+					G.ved = sb == a.Mf.hSB;
+					a.Mf.hSB.Visible = G.ved;
+					a.Mf.vSB.Visible = !G.ved;
+					G.cl = 40;
+					a.Mf.ExInvalid( true );
+					App.Pump();
+					int x = G.ved ? sb.Width - 60 : sb.Width / 2, y = G.ved ? sb.Height / 2 : sb.Height - 60;	// つまみの先を押す
+					App.Call( sb, "OnMouseDown", new MouseEventArgs( MouseButtons.Left, 1, x, y, 0 ) );
+					App.Call( sb, "OnMouseUp", new MouseEventArgs( MouseButtons.Left, 1, x, y, 0 ) );
+					Assert.Equal( 40 + G.line, G.cl );
+				}
+			}
+		}
+
+		[Fact]
 		public void ResizeChangesColumnsWhenChosen() {
 			using( var a = new App() ) {
-				G.lineF = true;
-				int l = G.line;
-				App.Call( a.Mf, "OnResizeBegin", System.EventArgs.Empty );
-				a.Mf.Width = a.Mf.Width * 3 / 2;
-				App.Call( a.Mf, "OnResizeEnd", System.EventArgs.Empty );
+				G.lineF = G.clmF = G.fszF = true;
+				int l = G.line, c = G.clm;
+				System.IntPtr fh = Mfm.TxFont;
+				System.Action<int, int> widen = ( n, d ) => {
+					App.Call( a.Mf, "OnResizeBegin", System.EventArgs.Empty );
+					a.Mf.Width = a.Mf.Width * n / d;
+					App.Call( a.Mf, "OnResizeEnd", System.EventArgs.Empty );
+				};
+				widen( 3, 2 );
 				Assert.InRange( G.line, l * 3 / 2 - 1, l * 3 / 2 + 1 );
+				Assert.Equal( c, G.clm );
 				Assert.True( a.Saw( "列値変更" ) );
+				Assert.NotEqual( fh, Mfm.TxFont );	// 大きくした文字で描く
+				G.ved = false;	// 横書き: 幅は一行の文字数 (桁数) に
+				l = G.line;
+				c = G.clm;
+				widen( 2, 3 );
+				Assert.Equal( l, G.line );
+				Assert.InRange( G.clm, c * 2 / 3 - 1, c * 2 / 3 + 1 );
 			}
 		}
 
