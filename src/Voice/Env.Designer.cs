@@ -888,6 +888,11 @@ namespace Voice {
             0,
             0,
             0});
+			this.asmin.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
 			this.asmin.Name = "asmin";
 			this.asmin.Size = new System.Drawing.Size(66, 27);
 			this.asmin.TabIndex = 39;

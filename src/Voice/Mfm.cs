@@ -246,6 +246,7 @@ namespace Voice {
 				G.fn = "新規文書.txt";
 				G.udf = false;
 				G.newf = true;
+				G.ec_f = 0;	// 保存は新規文書ﾌｧｲﾙ形式で
 				G.tbf = new StringBuilder( "\x1a" );
 				G.tsz = 1;
 				G.bp = 0;
@@ -302,6 +303,7 @@ namespace Voice {
 				G.udf = false;
 				MSB.Show( G.fn + "\n\nを上書き保存しました。", "保存確認", 2000 );
 				Und.tbfOpInit();
+				ExInvalid( false );
 			}
 		}
 
@@ -326,6 +328,7 @@ namespace Voice {
 					if( ExWrite( 1, saveFileDialog1.FileName, fout, eno ) ) {
 						G.fn = saveFileDialog1.FileName;
 						G.udf = false;
+						G.newf = false;
 						Und.tbfOpInit();
 						Log._logLdSv();
 						ExInvalid( false );
@@ -1480,20 +1483,21 @@ namespace Voice {
 		}
 
 		private void Mfm_FormClosing( object sender, FormClosingEventArgs e ) {
-			if( blkTimer != null ) {
-				blkTimer.Stop();
-				blkTimer.Dispose();
-				blkTimer = null;
-			}
 			if( G.udf ) {
 				DialogResult ret = MSB.Show( "文書が変更されています。\nファイルを保存しますか？\n\n「はい」を選べば保存画面が出ます。", "保存確認",
 					MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation );
 				if( ret == DialogResult.Yes ) {
 					saveFileDialog_Click( null, null );//null, null　必要
-				} else if( ret == DialogResult.Cancel ) {
+				}
+				if( ret == DialogResult.Cancel || ( ret == DialogResult.Yes && G.udf ) ) {	// 保存画面を取消した時も閉じない
 					e.Cancel = true;
 					return;
 				}
+			}
+			if( blkTimer != null ) {
+				blkTimer.Stop();
+				blkTimer.Dispose();
+				blkTimer = null;
 			}
 			if( !G.free ) {
 				if( GetAppPath().IndexOf( "phase" ) > 0 ) {//StoreStartup
@@ -1824,6 +1828,8 @@ namespace Voice {
 					}
 					G.tsz = G.tbf.Length;
 					G.cl = 0;
+					G.bp = 0;
+					G.newf = false;
 					Und.tbfOpInit();	// 文書操作 undo-redo初期化
 					ExInvalid( true );
 				}
@@ -2453,6 +2459,7 @@ namespace Voice {
 				}
 				G.tsz = G.tbf.Length;
 				G.udf = false;
+				G.newf = false;
 			} else {
 				buf.Length = 0;
 				buf.Append( sr.ReadToEnd() );

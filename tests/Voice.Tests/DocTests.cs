@@ -40,12 +40,25 @@ namespace Voice.Tests {
 		}
 	
 		[Fact]
-		public void NewDocumentStartsEmpty() {
-			using( var a = new App( null, ( f, s ) => s.Contains( "新規文書編集" ) ? DialogResult.Yes : DialogResult.OK ) ) {
+		public void NewDocumentStartsEmptyIsSavedInTheNewFileEncodingAndLaterFilesKeepBackups() {
+			string fn = null;
+			using( var a = new App( null, ( f, s ) => s.Contains( "新規文書編集" ) ? DialogResult.Yes : f.GetType().Name == "DialogForm" ? App.FileDialog( f, fn ) : DialogResult.OK ) ) {
+				a.Mf.ExRead( Doc( "u8.txt", Encoding.UTF8 ), null );	// 前の文書は UTF-8
 				a.Menu( "ファイル", "新規作成" );
 				Assert.Equal( "\x1a", G.tbf.ToString() );
 				Assert.Equal( "新規文書.txt", G.fn );
 				Assert.Contains( "新規文書.txt 1文字", a.Mf.Text );
+				G.nec_s = 4;	// 新規文書ﾌｧｲﾙ形式 UTF-16BE
+				fn = Path.Combine( Directory.GetCurrentDirectory(), "new.txt" );
+				a.Menu( "ファイル", "名前を付けて保存" );
+				Assert.Equal( new byte[] { 0xfe, 0xff }, File.ReadAllBytes( fn ).Take( 2 ) );
+				a.Menu( "ファイル", "新規作成" );
+				string sj = Doc( "sj.txt", Encoding.GetEncoding( "shift_jis" ) );
+				a.Mf.ExRead( sj, null );	// 読んだ文書は上書き保存で .bak を残す
+				G.fn = sj;
+				Mfm.imetb.Text = "序";
+				a.Menu( "ファイル", "上書き保存" );
+				Assert.True( File.Exists( Path.ChangeExtension( sj, ".bak" ) ) );
 			}
 		}
 
@@ -84,12 +97,14 @@ namespace Voice.Tests {
 		[Fact]
 		public void DroppedFileIsShownAndRead() {
 			using( var a = new App( null, ( f, s ) => s.Contains( "この文書を読込みますか" ) ? DialogResult.Yes : DialogResult.OK ) ) {
-				string fn = Doc( "drop.txt", Encoding.UTF8 );
+				string fn = Doc( "drop.txt", Encoding.UTF8, "短い\r\n" );
+				G.bp = 100;	// 前の文書の後ろの方
 				var d = new DataObject( DataFormats.FileDrop, new string[] { fn } );
 				App.Call( a.Mf, "OnDragDrop", new DragEventArgs( d, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy ) );
-				Assert.True( a.Saw( "吾輩は猫である" ) );
+				Assert.True( a.Saw( "短い" ) );
 				Assert.Equal( fn, G.fn );
-				Assert.StartsWith( Text, G.tbf.ToString() );
+				Mfm.imetb.Text = "x";
+				Assert.Equal( "x短い\r\n\x1a", G.tbf.ToString() );
 			}
 		}
 
@@ -107,6 +122,7 @@ namespace Voice.Tests {
 				Assert.Equal( "序" + Text + "\x1a", File.ReadAllText( fn ) );
 				Assert.Equal( Text, File.ReadAllText( Path.ChangeExtension( fn, ".bak" ) ) );
 				Assert.False( G.udf );
+				Assert.DoesNotContain( "[編集]", a.Mf.Text );
 				G.fn = "名無し.txt";
 				G.udf = true;
 				a.Menu( "ファイル", "上書き保存" );
@@ -146,9 +162,11 @@ namespace Voice.Tests {
 		public void AutoSaveNumbersBesideTheDocumentAndWraps() {
 			int n = 0;
 			using( var a = new App( null, ( f, s ) => {
-				if( f is Env ) {	// 手動実行を押してから閉じる
+				if( f is Env ) {	// 手動実行を押してから閉じる　二度目は経過時間 0 を入れて設定
 					if( n++ > 0 ) {
-						return DialogResult.Cancel;
+						( f.Controls.Find( "asmin", true )[0] as NumericUpDown ).Text = "0";
+						( f.Controls.Find( "ok", true )[0] as Button ).PerformClick();
+						return null;
 					}
 					f.BeginInvoke( (System.Action)( () => App.Call( f, "autoexe_Click", null, System.EventArgs.Empty ) ) );
 					return null;
@@ -168,6 +186,8 @@ namespace Voice.Tests {
 				System.Threading.Thread.Sleep( 1100 );	// 更新日時が新しい順で番号を決める
 				a.Menu( "設 定", "環境設定" );	// 手動実行
 				Assert.True( a.Saw( "自動保存02_as.txt" ) );
+				Assert.Equal( 1, G.asmin );
+				App.Call( typeof( Auto ), "asvTimeUp", null, System.EventArgs.Empty );
 				System.Threading.Thread.Sleep( 1100 );	// 更新日時が新しい順で番号を決める
 				Assert.True( Auto.autoSave( null ) );
 				Assert.False( File.Exists( Path.Combine( dir, "自動保存03_as.txt" ) ) );
@@ -197,10 +217,15 @@ namespace Voice.Tests {
 				a.Mf.Close();
 				App.Pump();
 				Assert.False( a.Mf.IsDisposed );
-				answer = DialogResult.Yes;
+				Assert.NotNull( Mfm.blkTimer );	// カーソルは点滅を続ける
+				answer = DialogResult.Yes;	// 保存画面を取消しても閉じない
 				a.Mf.Close();
 				App.Pump();
 				Assert.True( a.Saw( "DialogForm:Save" ) );
+				Assert.False( a.Mf.IsDisposed );
+				answer = DialogResult.No;
+				a.Mf.Close();
+				App.Pump();
 				Assert.True( a.Mf.IsDisposed );
 			}
 		}
