@@ -225,6 +225,7 @@ namespace Voice {
 		// --------------------------------------------------
 
 		private void close_Click(object sender,EventArgs e){  //読込時は呼ばないformLoadしておくこと！！
+			Mfm.formLoad(G.frm);  // 一覧で選んだ書式を読込んでいても、使用中の書式に戻す
 			Close();
 		}
 

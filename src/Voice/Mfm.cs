@@ -852,7 +852,7 @@ namespace Voice {
 													break;
 												}
 											}
-											g.DrawString( rb[i].ToString(), fnt, iBx, x, y, G.sf );
+											g.DrawString( rb[i].ToString(), fnt, iBx, x - chw / 2, y, G.sfh );	// ルビも一文字ずつ横書き書式で、縦書き書式の桝 (x の左) に
 											y += rpt;
 										}
 									}
@@ -880,7 +880,7 @@ namespace Voice {
 													x = xs;
 													y += sy;
 												}
-												g.DrawString( rb[i].ToString(), fnt, iBx, x, y, G.sf );
+												g.DrawString( rb[i].ToString(), fnt, iBx, x - chw / 2, y, G.sfh );
 												x += rpt;
 											}
 										}

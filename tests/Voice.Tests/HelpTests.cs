@@ -34,7 +34,7 @@ namespace Voice.Tests {
 		public void HelpFileHoldsTheTopicsTheProgramOpens() {
 			string chm = Path.Combine( Path.GetDirectoryName( typeof( Mfm ).Assembly.Location ), "Voice.chm" );
 			string s = Encoding.ASCII.GetString( File.ReadAllBytes( chm ) );
-			foreach( string t in new[] { "/index.htm", "/F_FAQ.htm", "/SUPORT.htm", "/ENV.htm", "/PREV.htm", "/PRINT.htm" } ) {
+			foreach( string t in new[] { "/index.html", "/F_FAQ.htm", "/SUPORT.htm", "/ENV.htm", "/PREV.htm", "/PRINT.htm" } ) {
 				Assert.Contains( t, s );
 			}
 		}

@@ -52,6 +52,52 @@ namespace Voice.Tests {
 		}
 
 		[Fact]
+		public void ClosingSettingsAfterChoosingAnotherPresetKeepsThePresetInUse() {
+			using( var a = new App( null, ( f, s ) => {
+				if( f is Env ) {	// 書式2 を一覧で選んで閉じる
+					( f.Controls.Find( "frmBox", true )[0] as ListBox ).SelectedIndex = 1;
+					( f.Controls.Find( "close", true )[0] as Button ).PerformClick();
+					return null;
+				}
+				return DialogResult.OK;
+			} ) ) {
+				Mfm.E.line[1] = 20;
+				a.Menu( "設 定", "環境設定" );
+				Assert.Equal( 0, G.frm );
+				Assert.Equal( Mfm.E.line[0], G.line );
+			}
+		}
+
+		[Fact]
+		public void SampleRubyIsDrawnBesideItsBaseCharacters() {
+			using( var a = new App() ) {
+				var bmp = new Bitmap[2];
+				for( int r = 0; r < 2; r++ ) {	// ルビ 表示 / 非表示
+					G.ruby = r;
+					bmp[r] = new Bitmap( a.Mf.ClientSize.Width, a.Mf.ClientSize.Height );
+					using( var g = Graphics.FromImage( bmp[r] ) ) {
+						App.Call( a.Mf, "OnPaint", new PaintEventArgs( g, new Rectangle( Point.Empty, bmp[r].Size ) ) );
+					}
+				}
+				int p = G.tbf.ToString().IndexOf( "紫陽花" ), col = 0;
+				while( G.lp[col + 1] <= p ) {
+					col++;
+				}
+				int x0 = G.scr.X - G.ofs.X - G.spn.X * ( col - G.cl ) - G.spn.X / 2;	// 親文字の列の中央
+				int ink = 0;
+				for( int x = 0; x < bmp[0].Width; x++ ) {
+					for( int y = 0; y < bmp[0].Height; y++ ) {
+						if( bmp[0].GetPixel( x, y ) != bmp[1].GetPixel( x, y ) ) {
+							Assert.InRange( x, x0, x0 + G.spn.X );	// 親文字の右脇
+							ink++;
+						}
+					}
+				}
+				Assert.True( ink > 20 );
+			}
+		}
+
+		[Fact]
 		public void OldEnvFileIsConvertedIntoPreset1() {
 			string dir = Directory.CreateDirectory( Path.Combine( Path.GetTempPath(), "voice-old" + System.Guid.NewGuid().ToString( "N" ) ) ).FullName;
 			var old = new Globals() { fn = "x.txt", ved = false, line = 18, clm = 30, mrg = new Point( 5, 5 ), font = new Font( "IPAGothic", 12f ), tgfnt = new Font( "IPAGothic", 10f ), grid = 1, crCyc = 2, col = Color.Navy };
