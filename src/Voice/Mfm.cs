@@ -388,6 +388,7 @@ namespace Voice {
 				return;
 			}
 			var pDoc = new PrintDocument();
+			pDoc.DefaultPageSettings.PaperSize = G.psz;
 			pDoc.DefaultPageSettings.Landscape = G.plnd;
 			pDoc.DefaultPageSettings.Margins = G.pmrg;
 			_ = pDoc.DefaultPageSettings.Bounds;
@@ -412,6 +413,7 @@ namespace Voice {
 			}
 			var pDoc = new PrintDocument();
 			pDoc.DocumentName = getFnames( 2, G.fn );// 文書ファイル名ファイル名のみ取出し
+			pDoc.DefaultPageSettings.PaperSize = G.psz;
 			pDoc.DefaultPageSettings.Landscape = G.plnd;
 			pDoc.DefaultPageSettings.Margins = G.pmrg;
 			pDoc.PrintPage += new PrintPageEventHandler( this.pd_PrintPage );
@@ -445,6 +447,10 @@ namespace Voice {
 			if( curPageNumber == e.PageSettings.PrinterSettings.FromPage ) { // 手動前処理付加
 				saveRect = G.cliRect;
 				G.cliRect = e.MarginBounds;
+			}
+			if( Type.GetType( "Mono.Runtime" ) != null && !( (PrintDocument)sender ).PrintController.IsPreview ) {	// Mono の印刷 (プレビュー以外) は線にだけ頁単位 1/100 inch を掛け文字には掛けないので、pt 単位の 0.72 倍で揃える
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.Transform = new Matrix( 0.72f, 0, 0, 0.72f, 0, 0 );
 			}
 			pd_onePage( e );
 			if( curPageNumber < e.PageSettings.PrinterSettings.ToPage ) { // 次頁有り

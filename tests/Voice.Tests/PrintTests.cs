@@ -1,5 +1,6 @@
 using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,6 +32,28 @@ namespace Voice.Tests {
 				pd.Print();
 				Assert.Equal( 2, ( (PreviewPrintController)pd.PrintController ).GetPreviewPageInfo().Length );
 				Assert.Equal( G.line, G.cl );
+			}
+		}
+
+		[Fact]
+		public void PreviewAndPrintUseThePaperOfPageSetup() {
+			string preview = null, printed = null;
+			FieldInfo owner = typeof( CommonDialog ).GetNestedType( "DialogForm", BindingFlags.NonPublic ).GetField( "owner", BindingFlags.NonPublic | BindingFlags.Instance );
+			using( var a = new App( null, ( f, s ) => {
+				if( f is PrintPreviewDialog ) {
+					preview = ( (PrintPreviewDialog)f ).Document.DefaultPageSettings.PaperSize.PaperName;
+				} else if( owner.DeclaringType.IsInstanceOfType( f ) && owner.GetValue( f ) is PrintDialog ) {
+					PrintDocument d = ( (PrintDialog)owner.GetValue( f ) ).Document;
+					d.PrintController = new PreviewPrintController();	// プリンタへは送らず、pd_PrintPage に届く用紙を見る
+					d.PrintPage += ( o, e ) => printed = e.PageSettings.PaperSize.PaperName;
+				}
+				return DialogResult.OK;
+			} ) ) {
+				G.psz = new PaperSize( "A5", 583, 827 );
+				a.Menu( "ファイル", "印刷プレビュー" );
+				a.Menu( "ファイル", "印 刷" );
+				Assert.Equal( "A5", preview );
+				Assert.Equal( "A5", printed );
 			}
 		}
 	}
