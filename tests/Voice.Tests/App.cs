@@ -117,6 +117,8 @@ namespace Voice.Tests {
 			}
 			tm.Stop();
 			tm.Dispose();
+			// Mfm_Load が始めた自動保存タイマーは静的なので、フォームを閉じても次のテストで刻み続ける
+			Auto.asvTimer?.Stop();
 		}
 	}
 }
