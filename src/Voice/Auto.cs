@@ -84,9 +84,9 @@ namespace Voice
                 if (asChg >= G.aschr)
                 {
                     j = true;
-                    // The change count is cleared only when the count condition is met, even if no
-                    // save follows in both-required mode.
-                    asChg = 0;
+                    // The change count is cleared only when a save follows; in both-required mode it
+                    // is kept until the time condition holds on the same tick.
+                    if (G.asmuch == false || i) asChg = 0;
                 }
             }
 
@@ -94,8 +94,8 @@ namespace Voice
             // the same tick.
             if ((G.asmuch == false && ((i | j) == true)) || (G.asmuch == true && ((i & j) == true)))
             {
-                autoSave(null);
-                ((Mfm)G.mf).statDsp("自動保存実行:" + autofn);
+                if (autoSave(null))
+                    ((Mfm)G.mf).statDsp("自動保存実行:" + autofn);
             }
         }
 

@@ -381,7 +381,9 @@ namespace Voice {
 			ofd.Filter = "画像ファイル(*.jpg *.png)|*.jpg;*.jpeg;*.png";
 			ofd.RestoreDirectory = true;
 			if(ofd.ShowDialog() == DialogResult.OK) {
-				if(ofd.OpenFile() != null) {
+				System.IO.Stream st = ofd.OpenFile();
+				if(st != null) {
+					st.Close();  // 読めるかを見るだけなので閉じる
 					if(G.back == 1) {
 						G.tilefn = ofd.FileName;
 						back1Tx.Text = Mfm.getFnames(1,G.tilefn);

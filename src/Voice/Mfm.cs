@@ -442,8 +442,8 @@ namespace Voice {
 			}
 		}
 
+		private Rectangle saveRect;	// 印刷前の画面領域 (始頁で保存、最頁で戻す)
 		public void pd_PrintPage( object sender, PrintPageEventArgs e ) { // 印刷ページ実行
-			Rectangle saveRect = new Rectangle();
 			if( curPageNumber == e.PageSettings.PrinterSettings.FromPage ) { // 手動前処理付加
 				saveRect = G.cliRect;
 				G.cliRect = e.MarginBounds;
@@ -576,6 +576,10 @@ namespace Voice {
 				}
 				blkCw = blkCr;
 
+				if( G.drBr != null ) {
+					G.drBr.Dispose();
+					G.drBrt.Dispose();
+				}
 				G.drBr = new SolidBrush( G.col );
 				G.drBrt = new SolidBrush( G.tcol );
 				iBx = new SolidBrush( G.col );
@@ -986,6 +990,16 @@ namespace Voice {
 				if( ss.Length > 0 ) {
 					g.DrawString( ss, G.font, G.drBr, sx, sy * ( G.ved ? G.clm : G.line ) + oy + 20 );
 				}
+				fnt.Dispose();
+				pen.Dispose();
+				muk.Dispose();
+			}
+			if( dp ) {	// 描画用ブラシの解放
+				iBx.Dispose();
+				iCr[0].Dispose();
+				iCr[1].Dispose();
+				iBk[0].Dispose();
+				iBk[1].Dispose();
 			}
 			if( mode == 0 ) {
 				ReleaseDC( ( (Form)G.mf ).Handle, txtHdc );
@@ -1029,7 +1043,9 @@ namespace Voice {
 					blink = 0;
 				}
 				bool sw = blink < G.crCyc;
-				_Cursor( CreateGraphics(), sw );
+				using( Graphics cg = CreateGraphics() ) {
+					_Cursor( cg, sw );
+				}
 			}
 		}
 
@@ -1077,6 +1093,7 @@ namespace Voice {
 			int fsz = (int)G.fsz;
 			int ss = tp;
 			if( G.grid < 1 ) {
+				pen.Dispose();
 				return;
 			}
 			int mY = y * G.mrg.Y / 100;
@@ -1138,6 +1155,7 @@ namespace Voice {
 					}
 				}
 			}
+			pen.Dispose();
 		}
 		private bool loadGlobals() {
 
@@ -1145,7 +1163,7 @@ namespace Voice {
 			VcEnv.varsVoice(0);
 			osVer = getOsNum();	// 1:win8, 2:win10
 			string path = Application.UserAppDataPath;
-			path = path.Replace( ".", "" );
+			path = path.Replace( ".\\", "\\" );	// フォルダ名末尾の点だけを除く (Windows が落とす点。利用者名・会社名の中の点は残す)
 			int ofs = path.LastIndexOf( @"\" ) + 1;
 			G.apPath = path.Substring( 0, ofs );
 			path = G.apPath + envfn;
@@ -1913,7 +1931,7 @@ namespace Voice {
 
 		public static bool loadOldGlobals() {
 			string path = Application.UserAppDataPath;
-			path = path.Replace( ".", "" );
+			path = path.Replace( ".\\", "\\" );	// フォルダ名末尾の点だけを除く (Windows が落とす点。利用者名・会社名の中の点は残す)
 			int ofs = path.LastIndexOf( @"\" );
 			path = path.Substring( 0, ofs + 1 ) + envfn;
 			if( !File.Exists( path ) ) {
@@ -2731,7 +2749,7 @@ namespace Voice {
 			wl.ShowDialog( this );
 		}
 
-		// 0:その他 1:win8 2:win10
+		// 0:その他 1:win8 2:win10・win11
 		public static int getOsNum() {
 			int ret = 0;
 			try {
@@ -2745,7 +2763,7 @@ namespace Voice {
 				}
 				moc.Dispose();
 				mc.Dispose();
-				if( cap.IndexOf( "10" ) > 0 ) {
+				if( cap.IndexOf( "10" ) > 0 || cap.IndexOf( "11" ) > 0 ) {
 					ret = 2;
 				} else if( cap.IndexOf( "8" ) > 0 ) {
 					ret = 1;

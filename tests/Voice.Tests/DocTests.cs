@@ -192,6 +192,17 @@ namespace Voice.Tests {
 				Assert.True( Auto.autoSave( null ) );
 				Assert.False( File.Exists( Path.Combine( dir, "自動保存03_as.txt" ) ) );
 				Assert.True( File.GetLastWriteTime( Path.Combine( dir, "自動保存01_as.txt" ) ) > File.GetLastWriteTime( Path.Combine( dir, "自動保存02_as.txt" ) ) );
+				foreach( string f in Directory.GetFiles( dir, "自動保存*" ) ) {
+					File.Delete( f );
+				}
+				G.asmuch = G.aschrCk = true;	// 両条件: 字数だけ満たした刻みでは数を残し、時間も満ちた刻みで保存
+				G.aschr = 5;
+				Mfm.imetb.Text = "abcde";
+				Auto.asTime = 0;
+				App.Call( typeof( Auto ), "asvTimeUp", null, System.EventArgs.Empty );
+				Auto.asTime = 5;
+				App.Call( typeof( Auto ), "asvTimeUp", null, System.EventArgs.Empty );
+				Assert.True( File.Exists( Path.Combine( dir, "自動保存01_as.txt" ) ) );
 			}
 		}
 
