@@ -65,7 +65,7 @@ namespace Voice
         {
             asTime++;
             G.dSec += 10;
-            ((Mfm)G.mf).statDsp("*");
+            G.mf.statDsp("*");
             //自動保存条件確認性化
             bool i = false;
             if (G.asminCk)
@@ -95,7 +95,7 @@ namespace Voice
             if ((G.asmuch == false && ((i | j) == true)) || (G.asmuch == true && ((i & j) == true)))
             {
                 if (autoSave(null))
-                    ((Mfm)G.mf).statDsp("自動保存実行:" + autofn);
+                    G.mf.statDsp("自動保存実行:" + autofn);
             }
         }
 

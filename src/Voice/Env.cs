@@ -33,18 +33,18 @@ namespace Voice {
 			frmBox.Height = 184;
 			// There are always eight presets, shown as "1 name" to "8 name".
 			for(int i = 0;i < 8;i++) {
-				frmBox.Items.Add(((int)(i + 1)).ToString() + " " + Mfm.E.formnm[i]);
+				frmBox.Items.Add((i + 1).ToString() + " " + Mfm.E.formnm[i]);
 			}
-			Line.Minimum = (int)MinMax[0].X;
-			Line.Maximum = (int)MinMax[0].Y;
-			Clm.Minimum = (int)MinMax[1].X;
-			Clm.Maximum = (int)MinMax[1].Y;
-			mrgH.Minimum = (int)MinMax[2].X;
-			mrgH.Maximum = (int)MinMax[2].Y;
-			mrgV.Minimum = (int)MinMax[3].X;
-			mrgV.Maximum = (int)MinMax[3].Y;
-			grdW.Minimum = (int)MinMax[4].X;
-			grdW.Maximum = (int)MinMax[4].Y;
+			Line.Minimum = MinMax[0].X;
+			Line.Maximum = MinMax[0].Y;
+			Clm.Minimum = MinMax[1].X;
+			Clm.Maximum = MinMax[1].Y;
+			mrgH.Minimum = MinMax[2].X;
+			mrgH.Maximum = MinMax[2].Y;
+			mrgV.Minimum = MinMax[3].X;
+			mrgV.Maximum = MinMax[3].Y;
+			grdW.Minimum = MinMax[4].X;
+			grdW.Maximum = MinMax[4].Y;
 			Mfm.setRb(enc, G.ec_s);
 			Mfm.setRb(nenc, G.nec_s);
 			aschr.Value = G.aschr;
@@ -64,7 +64,7 @@ namespace Voice {
 		//frmBox_IndexChanged時、OK時、LOAD時呼び出し
 		private void itemDsp() {   //redraw mfmは設定(ok)時のみ。
 			// f is 0-based, while the label shows the preset number from 1.
-			fno.Text = "書式 " + ((int)(f + 1)).ToString().ToUpper();
+			fno.Text = "書式 " + (f + 1).ToString().ToUpper();
 			name.Text = Mfm.E.formnm[f];
 			ved.Checked = G.ved;
 			Line.Value = G.line;
@@ -150,7 +150,7 @@ namespace Voice {
 				// The list is rebuilt so the renamed preset shows with its 1-based number.
 				frmBox.Items.Clear();
 				for(int i = 0;i < 8;i++) {
-					frmBox.Items.Add(((int)(i + 1)).ToString() + " " + Mfm.E.formnm[i]);
+					frmBox.Items.Add((i + 1).ToString() + " " + Mfm.E.formnm[i]);
 				}
 			}
 		}

@@ -548,7 +548,7 @@ namespace Voice {
 				dp = false;
 			}
 			var g = G.grf;
-			IntPtr txtHdc = (IntPtr)0;
+			IntPtr txtHdc = IntPtr.Zero;
 			int fsz = (int)( G.font.Size / 2 );
 			Font fnt = null;
 			Pen pen = null;
@@ -592,7 +592,7 @@ namespace Voice {
 					sqr = frc.Width * 1.2f;
 					C.l( "文字サイズ " + G.fsz.ToString() + " 取得値：" + frc.Width.ToString() );
 				}
-				fnt = new Font( G.font.Name, (float)fsz );
+				fnt = new Font( G.font.Name, fsz );
 				pen = new Pen( G.mcol, 3 );
 
 				iCr[0] = new SolidBrush( G.imecol );
@@ -982,7 +982,7 @@ namespace Voice {
 			if( mode == 5 ) {// 印刷レーザーの場合の頁数と制作日付印字
 				string ss = "";
 				if( PrtEnv.titlf ) {
-					ss = getFnames( (int)1, G.fn ) + "  ";
+					ss = getFnames( 1, G.fn ) + "  ";
 				}
 				if( PrtEnv.pagef ) {
 					ss += curPageNumber.ToString() + "/" + lastPageNumber.ToString();
@@ -1002,7 +1002,7 @@ namespace Voice {
 				iBk[1].Dispose();
 			}
 			if( mode == 0 ) {
-				ReleaseDC( ( (Form)G.mf ).Handle, txtHdc );
+				ReleaseDC( G.mf.Handle, txtHdc );
 			}
 			return ret;
 		}
@@ -1422,7 +1422,7 @@ namespace Voice {
 			}
 			if( G.fn != null && G.fn.Length > 4 && File.Exists( G.fn ) ) {
 				if( ExRead( G.fn, null ) ) {
-					G.path = getFnames( (int)0, G.fn );
+					G.path = getFnames( 0, G.fn );
 				}
 			} else {
 				smpRead( "小説ｻﾝﾌﾟﾙ" );
@@ -1912,15 +1912,15 @@ namespace Voice {
 			}
 			look = new Look();
 			if( G.ved ) {
-				look.Width = (int)( ( tagSz.X + 4 ) * 6 ) + 8;
-				look.Height = ( G.mf as Form ).Height / 2;
+				look.Width = ( tagSz.X + 4 ) * 6 + 8;
+				look.Height = G.mf.Height / 2;
 			} else {
-				look.Width = ( G.mf as Form ).Width / 2;
-				look.Height = (int)( ( tagSz.Y + 8 ) * 6 ) + 8;
+				look.Width = G.mf.Width / 2;
+				look.Height = ( tagSz.Y + 8 ) * 6 + 8;
 			}
 			look.TopLevel = false;
 			look.Show();
-			look.Parent = (Control)G.mf;
+			look.Parent = G.mf;
 		}
 		private void hSB_MouseLeave( object sender, System.EventArgs e ) {
 			if( look != null ) {
@@ -2154,7 +2154,7 @@ namespace Voice {
 						G.bp += 2;
 					}
 					onDraw( 2 );
-					( (Mfm)G.mf ).ExInvalid( true );
+					G.mf.ExInvalid( true );
 					return true;
 				case Keys.Escape:
 					return true;
@@ -2549,7 +2549,7 @@ namespace Voice {
 			sw.Write( sb );
 			sw.Flush();
 			fs.Close();
-			( (Mfm)G.mf ).ExRead( G.fn, null );
+			G.mf.ExRead( G.fn, null );
 			G.row = 0;
 			Log.logLdSv( true );
 		}
@@ -2557,14 +2557,14 @@ namespace Voice {
 		public static void backDraw() {
 			try {
 				if( G.back == 0 ) {
-					( (Mfm)G.mf ).BackgroundImage = null;
-					( (Mfm)G.mf ).BackColor = G.bcol;
+					G.mf.BackgroundImage = null;
+					G.mf.BackColor = G.bcol;
 				} else if( G.back == 1 ) {
-					( (Mfm)G.mf ).BackgroundImageLayout = ImageLayout.Tile;
-					( (Mfm)G.mf ).BackgroundImage = Image.FromFile( G.tilefn );
+					G.mf.BackgroundImageLayout = ImageLayout.Tile;
+					G.mf.BackgroundImage = Image.FromFile( G.tilefn );
 				} else {
-					( (Mfm)G.mf ).BackgroundImageLayout = ImageLayout.Stretch;
-					( (Mfm)G.mf ).BackgroundImage = Image.FromFile( G.stchfn );
+					G.mf.BackgroundImageLayout = ImageLayout.Stretch;
+					G.mf.BackgroundImage = Image.FromFile( G.stchfn );
 				}
 			} catch {
 			}
@@ -2672,52 +2672,52 @@ namespace Voice {
 			PrtHelp();
 		}
 		public static void PrtHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "PREV.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "PREV.htm" );
 		}
 		private void pdlg_HelpRequest( object sender, EventArgs e ) {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "PRINT.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "PRINT.htm" );
 		}
 		public static void RbyHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "RUBY.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "RUBY.htm" );
 		}
 		public static void VoiceHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "Voice.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "Voice.htm" );
 		}
 		public static void VoiceDicHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "VoiceDic.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "VoiceDic.htm" );
 		}
 		public static void JmpHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "KENTIKAN.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "KENTIKAN.htm" );
 		}
 		public static void IdxHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "IDX.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "IDX.htm" );
 		}
 		public static void TagHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "TAG.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "TAG.htm" );
 		}
 		public static void NoteHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "NOTE.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "NOTE.htm" );
 		}
 		public static void RowHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "ROW.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "ROW.htm" );
 		}
 		public static void SynHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "SYN.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "SYN.htm" );
 		}
 		public static void LogHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "LOG.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "LOG.htm" );
 		}
 		public static void BunkoHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "Bunko.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "Bunko.htm" );
 		}
 		public static void EnvHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "ENV.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "ENV.htm" );
 		}
 		public static void TbHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.Topic, "TB.htm" );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.Topic, "TB.htm" );
 		}
 		public static void TbHelpHelp() {
-			Help.ShowHelp( (Control)G.mf, helpFn, HelpNavigator.TableOfContents );
+			Help.ShowHelp( G.mf, helpFn, HelpNavigator.TableOfContents );
 		}
 		public void Help_ToolStripMenuItem_Click( object sender, EventArgs e ) {
 			Help.ShowHelp( this, helpFn );
