@@ -391,7 +391,6 @@ namespace Voice {
 			pDoc.DefaultPageSettings.PaperSize = G.psz;
 			pDoc.DefaultPageSettings.Landscape = G.plnd;
 			pDoc.DefaultPageSettings.Margins = G.pmrg;
-			_ = pDoc.DefaultPageSettings.Bounds;
 			pDoc.PrintPage += new PrintPageEventHandler( this.pd_PrintPage );
 			var pDlg = new PrintPreviewDialog();
 			pDlg.StartPosition = FormStartPosition.Manual;
@@ -556,8 +555,6 @@ namespace Voice {
 			SolidBrush[] iCr = new SolidBrush[] { null, null };
 			SolidBrush[] iBk = new SolidBrush[] { null, null };
 
-			int blkCr = 0, blkCw = 0;
-
 			if( dp ) {
 
 				IntPtr hdc = g.GetHdc();
@@ -566,15 +563,6 @@ namespace Voice {
 				SetBkMode( hdc, TRANSPARENT );
 				txtHdc = hdc;
 				g.ReleaseHdc( hdc );
-
-				blkCr = G.rwmx - 1;
-				for( int r = 0; r < G.rwmx; r++ ) {
-					if( G.rw[r] > G.cl ) {// 画面上に見える値の時
-						blkCr = r - 1;
-						break;
-					}
-				}
-				blkCw = blkCr;
 
 				if( G.drBr != null ) {
 					G.drBr.Dispose();
@@ -606,7 +594,6 @@ namespace Voice {
 
 			int chw = frc.Width;				//フォント文字幅
 			int chh = frc.Height / 5;			//改行改行用画像の高さ(幅は使用しない)
-			int re = frc.Right;
 
 			int ln = G.line;					//列値 縦書き時は行数、横書き時は桁数
 			int cm = G.clm;						//行値 縦書き時は桁数、横書き時は行数
@@ -642,8 +629,7 @@ namespace Voice {
 			Font muk = null;
 			if( mode == 5 ) {
 
-				float fsz2 = G.font.Size;
-				muk = new Font( G.font.Name, fsz2 );
+				muk = new Font( G.font.Name, G.font.Size );
 				ox += G.cliRect.Left;
 				xs += G.cliRect.Left;
 			}
@@ -748,7 +734,6 @@ namespace Voice {
 					if( cc == '\r' || cc == 0x1a ) {
 						rbb = false;
 						if( mode == 0 ) {// 改段
-							blkCw++;
 							if( G.ved ) {
 								x = sx * ( ln - rn - 1 ) + xs - (int)char_w;
 								y = sy * rdy + oy;
@@ -1084,7 +1069,6 @@ namespace Voice {
 			int ox = G.ofs.X;
 			var pen = new Pen( G.gcol, 1 );//分割線
 
-			int lf = G.cliRect.Left;
 			int tp = G.cliRect.Top;//上メニュー占有幅
 
 			int ln = G.line;
@@ -1119,7 +1103,6 @@ namespace Voice {
 				g.DrawLine( pen, d, vs, he, ve );
 			}
 			if( G.grid > 1 ) {
-				int v = ( ln + 1 ) << 2;
 				for( h = ln - hs; h >= 0; h-- ) {
 					if( G.ved ) {
 						d = sx * h + ox + gp;
@@ -1135,7 +1118,6 @@ namespace Voice {
 					g.DrawLine( pen, d, vs, he, ve );
 				}
 				if( G.grid > 2 ) {
-					v = ( ln + 1 ) * 2 << 2;
 					for( int i = 0; i <= cm; i++ ) {
 						for( h = ln - 1; h >= 0; h-- ) {
 							if( G.ved ) {
@@ -1151,7 +1133,6 @@ namespace Voice {
 							}
 							g.DrawLine( pen, d, vs, he, ve );
 						}
-						v += ( ln + 1 ) << 2;
 					}
 				}
 			}
@@ -1381,9 +1362,6 @@ namespace Voice {
 		}
 
 		private void Mfm_Load( object sender, EventArgs e ) {
-			string fdr = System.Environment.GetFolderPath( Environment.SpecialFolder.Personal );
-			string uNm = System.Environment.UserName;
-
 			G.mf = this;
 			if( !loadGlobals() ) {
 				logPost( "起動失敗" );
@@ -1406,8 +1384,6 @@ namespace Voice {
 			}
 			backDraw();
 			Log.logLdSv(false);//編集時間記録部　最終日時読出し
-			string st = new String(G.id);
-
 			G.free = idCheck();
 
 			//起動時環境情報　文書ファイル名取り出し
@@ -1649,7 +1625,6 @@ namespace Voice {
 			}
 
 			bool ret = false;
-			int ic = G.cl;
 			if( eve.Delta < 0 ) {
 				if( G.cl < G.lpmx - 1 ) {
 					G.cl++;
@@ -1670,7 +1645,6 @@ namespace Voice {
 		}
 		private void txtCheck() {
 			if( txtChecked == false ) {
-				string ss = new System.Diagnostics.StackFrame( 1, true ).GetMethod().Name;
 				txtChecked=true;
 			}
 		}
