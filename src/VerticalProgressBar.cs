@@ -7,11 +7,11 @@ public class VerticalProgressBar : ProgressBar
     {
         get
         {
-            CreateParams params1 = base.CreateParams;
+            CreateParams cp = base.CreateParams;
             // 0x04 is the progress bar's vertical style bit, OR-ed in so the base style flags are
             // kept.
-            params1.Style |= 0x04;
-            return params1;
+            cp.Style |= 0x04;
+            return cp;
         }
     }
 }

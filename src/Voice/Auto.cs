@@ -67,32 +67,32 @@ namespace Voice
             G.dSec += 10;
             G.mf.statDsp("*");
             //自動保存条件確認性化
-            bool i = false;
+            bool asminMet = false;
             if (G.asminCk)
             {
                 // The timer ticks every 10 seconds, so asmin minutes equal asmin*6 ticks; with
                 // asmin 5 this fires every 30th tick.
                 if ((asTime % (G.asmin * 6)) == 0)
                 {
-                    i = true;
+                    asminMet = true;
                 }
             }
 
-            bool j = false;
+            bool aschrMet = false;
             if (G.aschrCk)
             {
                 if (asChg >= G.aschr)
                 {
-                    j = true;
+                    aschrMet = true;
                     // The change count is cleared only when a save follows; in both-required mode it
                     // is kept until the time condition holds on the same tick.
-                    if (G.asmuch == false || i) asChg = 0;
+                    if (G.asmuch == false || asminMet) asChg = 0;
                 }
             }
 
             // When asmuch is false either condition triggers a save; when true both must hold on
             // the same tick.
-            if ((G.asmuch == false && ((i | j) == true)) || (G.asmuch == true && ((i & j) == true)))
+            if ((G.asmuch == false && ((asminMet | aschrMet) == true)) || (G.asmuch == true && ((asminMet & aschrMet) == true)))
             {
                 if (autoSave(null))
                     G.mf.statDsp("自動保存実行:" + autofn);

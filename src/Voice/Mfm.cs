@@ -1974,14 +1974,14 @@ namespace Voice {
 				MSB.Show( "ENV版名ダンプ\nenvRead()エラー", "エラー", 3000 );
 				return;
 			}
-			int pos = binSerch( src, pat );
+			int pos = binSearch( src, pat );
 			string s = Encoding.UTF8.GetString( src );
 			int nlen = src[pos - 1];
 			C.l( src.Length.ToString() + " " + klen.ToString() + " " + pos.ToString() + " " + nlen.ToString() + " " + src[pos + klen].ToString() );
 			C.l( s.Substring( pos, nlen ) ?? "" );
 		}
 
-		public static int binSerch( byte[] src, byte[] pat ) {
+		public static int binSearch( byte[] src, byte[] pat ) {
 			int n = 0;
 			int plen = pat.Length;
 			int ret = -1;
@@ -2990,7 +2990,7 @@ namespace Voice {
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.cut2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.copy2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.paset2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.paste2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
 			this.voice = new System.Windows.Forms.ToolStripMenuItem();
 			this.voiceSet = new System.Windows.Forms.ToolStripMenuItem();
@@ -3160,7 +3160,7 @@ namespace Voice {
             this.toolStripSeparator2,
             this.cut2,
             this.copy2,
-            this.paset2,
+            this.paste2,
             this.toolStripSeparator11,
             this.voice,
             this.voiceSet});
@@ -3201,12 +3201,12 @@ namespace Voice {
 			this.copy2.Text = "コピー Ctrl+C";
 			this.copy2.Click += new System.EventHandler(this.copy_Click);
 			// 
-			// paset2
+			// paste2
 			// 
-			this.paset2.Name = "paset2";
-			this.paset2.Size = new System.Drawing.Size(255, 32);
-			this.paset2.Text = "貼付け Ctrl+V";
-			this.paset2.Click += new System.EventHandler(this.paste_Click);
+			this.paste2.Name = "paste2";
+			this.paste2.Size = new System.Drawing.Size(255, 32);
+			this.paste2.Text = "貼付け Ctrl+V";
+			this.paste2.Click += new System.EventHandler(this.paste_Click);
 			// 
 			// toolStripSeparator11
 			// 
@@ -3537,7 +3537,7 @@ namespace Voice {
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
 		private System.Windows.Forms.ToolStripMenuItem cut2;
 		private System.Windows.Forms.ToolStripMenuItem copy2;
-		private System.Windows.Forms.ToolStripMenuItem paset2;
+		private System.Windows.Forms.ToolStripMenuItem paste2;
 		private System.Windows.Forms.ToolStripMenuItem redo2;
 		private System.Windows.Forms.ToolStripMenuItem redo;
 		private System.Windows.Forms.ToolStripMenuItem 終了ToolStripMenuItem1;
