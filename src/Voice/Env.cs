@@ -64,7 +64,7 @@ namespace Voice {
 		//frmBox_IndexChanged時、OK時、LOAD時呼び出し
 		private void itemDsp() {   //redraw mfmは設定(ok)時のみ。
 			// f is 0-based, while the label shows the preset number from 1.
-			fno.Text = "書式 " + (f + 1).ToString().ToUpper();
+			fno.Text = "書式 " + (f + 1).ToString();
 			name.Text = Mfm.E.formnm[f];
 			ved.Checked = G.ved;
 			Line.Value = G.line;

@@ -911,7 +911,7 @@ namespace Voice {
 					}
 					chPos.X = xs;
 					chPos.Y = oy;
-					ExtTextOut( txtHdc, x, y, 2, ref rect, lineb.ToString(), (uint)lineb.Length, dx );
+					ExtTextOut( txtHdc, x, y, (uint)ETOOptions.ETO_OPAQUE, ref rect, lineb.ToString(), (uint)lineb.Length, dx );
 					lineb.Length = 0;
 				}
 				if( ( gcp >= G.tsz ) || ( cc == 0x1a ) || ( !dp && ret ) ) {
@@ -2310,7 +2310,7 @@ namespace Voice {
 			if( G.udf ) {
 				s += " [編集]";
 			}
-			s = s + "\u3000書式 " + ( G.frm + 1 ).ToString().ToUpper() + "「" + E.formnm[G.frm] + "」";
+			s = s + "\u3000書式 " + ( G.frm + 1 ).ToString() + "「" + E.formnm[G.frm] + "」";
 			this.Text = s;
 			statDsp( "" );
 		}
