@@ -495,7 +495,7 @@ namespace Voice {
 				MSB.Show( "検索・置換は既に動作しています。", "警告", 2500 );
 			}
 		}
-		public void contVoice_Click( object sender, EventArgs e ) {
+		public void voice_Click( object sender, EventArgs e ) {
 			if( vicDb == null ) {// 音声入力
 				if( G.rcgEng != 1 && getOsNum() < 2 ) {
 					MSB.Show( "Google認識エンジン以外は\nWindows10上でのみ動作します。\n\n「音声入力設定・認識エンジン選択」から、\n「Google Speech」を選択してください。",
@@ -3218,7 +3218,7 @@ namespace Voice {
 			this.voice.Name = "voice";
 			this.voice.Size = new System.Drawing.Size(255, 32);
 			this.voice.Text = "音声入力";
-			this.voice.Click += new System.EventHandler(this.contVoice_Click);
+			this.voice.Click += new System.EventHandler(this.voice_Click);
 			// 
 			// voiceSet
 			// 
@@ -3433,7 +3433,7 @@ namespace Voice {
 			this.execVoice.Name = "execVoice";
 			this.execVoice.Size = new System.Drawing.Size(241, 32);
 			this.execVoice.Text = "音声入力";
-			this.execVoice.Click += new System.EventHandler(this.contVoice_Click);
+			this.execVoice.Click += new System.EventHandler(this.voice_Click);
 			// 
 			// statStrip
 			// 
